@@ -42,7 +42,7 @@ namespace BRASATEC.Files.Writers.Csv
                 else if (f == null)
                     Writer.WriteField(String.Empty);
                 else
-                    Writer.WriteField(f.ToString());
+                    Writer.WriteField(Convert.ToString(f, Writer.Configuration.CultureInfo));
             }
 
             Writer.NextRecord();

@@ -22,11 +22,12 @@ namespace BRASATEC.Files.Writers.Csv.Tests
         [Fact]
         public void LocaleChoosesDelimiterAndNumberFormat()
         {
+            CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
             var text = new StringWriter();
             using (var writer = new CsvStreamWriter(text, new CultureInfo("pt-BR"))) {
-                writer.WriteRecord(1.5, "a;b");
+                writer.WriteRecord(1.5, "a;b", 2.5m);
             }
-            Assert.Equal("1,5;\"a;b\"\r\n", text.ToString());
+            Assert.Equal("1,5;\"a;b\";2,5\r\n", text.ToString());
         }
 
         [Fact]
