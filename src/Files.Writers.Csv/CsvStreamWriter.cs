@@ -32,17 +32,17 @@ namespace BRASATEC.Files.Writers.Csv
 
         public void WriteRecord(params object?[] fields)
         {
-            foreach (var f in fields) {
-                if (f is int i)
+            foreach (var field in fields) {
+                if (field is int i)
                     Writer.WriteField(i);
-                else if (f is double d)
+                else if (field is double d)
                     Writer.WriteField(d);
-                else if (f is string s)
+                else if (field is string s)
                     Writer.WriteField(s);
-                else if (f == null)
+                else if (field == null)
                     Writer.WriteField(String.Empty);
                 else
-                    Writer.WriteField(Convert.ToString(f, Writer.Configuration.CultureInfo));
+                    Writer.WriteField(Convert.ToString(field, Writer.Configuration.CultureInfo));
             }
 
             Writer.NextRecord();
